@@ -56,6 +56,7 @@ public class MainMEnuScript : MonoBehaviour
             SoundOff.SetActive(false);
             AudioListener.volume = 1;
             PlayerPrefs.SetInt("PlayerVolume", 1);
+            PlayerPrefs.SetInt("Sound", 1);
         }
         else if (x == false)
         {
@@ -63,6 +64,7 @@ public class MainMEnuScript : MonoBehaviour
             SoundOff.SetActive(true);
             AudioListener.volume = 0;
             PlayerPrefs.SetInt("PlayerVolume", 0);
+            PlayerPrefs.SetInt("Sound", 0);
         }
     }
 }
