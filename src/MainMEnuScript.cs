@@ -48,9 +48,9 @@ public class MainMEnuScript : MonoBehaviour
     }
 
     //Sounds
-    public void SoundSet(bool x)
+    public void SoundSet(bool on)
     {
-        if (x == true)
+        if (on)
         {
             SoundOn.SetActive(true);
             SoundOff.SetActive(false);
@@ -58,7 +58,7 @@ public class MainMEnuScript : MonoBehaviour
             PlayerPrefs.SetInt("PlayerVolume", 1);
             PlayerPrefs.SetInt("Sound", 1);
         }
-        else if (x == false)
+        else
         {
             SoundOn.SetActive(false);
             SoundOff.SetActive(true);
